@@ -26,5 +26,26 @@ namespace SMEVService
         /// </summary>
         private readonly CancellationTokenSource _stoppingCts =
             new CancellationTokenSource();
+
+        public AppService(ILogger<AppService> logger, IOptionsMonitor<Configuration> smevConfig)
+        {
+            _logger = logger;
+            _smevConfig = smevConfig;
+        }
+
+        public Task StartAsync(CancellationToken cancellationToken)
+        {
+            starter = new Smev.Server.Starter();
+            _executingTask = starter.Start(_smevConfig.CurrentValue, _stoppingCts.Token);
+            return Task.CompletedTask;
+        }
+
+        public Task StopAsync(CancellationToken cancellationToken)
+        {
+            _stoppingCts.Cancel();
+            return _executingTask;
+        }
+
+        public void Dispose() => _stoppingCts.Cancel();
     }
 }

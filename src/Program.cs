@@ -1,0 +1,7 @@
+using SMEVService;
+
+Host.CreateDefaultBuilder(args)
+    .ConfigureServices(services => services
+        .AddSingleton<AppService>()
+        .AddSingleton<IHostLifetime, SmevServiceLifetime>())
+    .Build().Run();
